@@ -15,8 +15,32 @@ namespace Refit.Implementation {
     [global::ZenmeLin.ApiClientRefitInternalGenerated.Preserve]
     [global::System.Reflection.Obfuscation(Exclude=true)]
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    internal static class Generated
+    internal static class GeneratedZenmeLin_ApiClient
     {
+        /// <inheritdoc />
+        [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
+        [global::System.Diagnostics.DebuggerNonUserCode]
+        [global::ZenmeLin.ApiClientRefitInternalGenerated.Preserve]
+        [global::System.Reflection.Obfuscation(Exclude=true)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+        private class ZenmeLinApiClientIAdminAdminsApiClientInternal : global::ZenmeLin.ApiClient.IAdminAdminsApiClientInternal
+        {
+            /// <summary>
+            /// Kept for the calls the contract may gain; it declares none yet.
+            /// </summary>
+            readonly IRequestBuilder requestBuilder;
+
+            /// <inheritdoc />
+            public HttpClient Client { get; }
+
+            /// <inheritdoc />
+            public ZenmeLinApiClientIAdminAdminsApiClientInternal(HttpClient client, IRequestBuilder requestBuilder)
+            {
+                Client = client;
+                this.requestBuilder = requestBuilder;
+            }
+        }
+
         /// <inheritdoc />
         [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         [global::System.Diagnostics.DebuggerNonUserCode]
@@ -199,6 +223,30 @@ namespace Refit.Implementation {
             {
                 var arguments = new object[] { token };
                 return (Task<global::Refit.IApiResponse>)requestBuilder.BuildRestResultFuncForMethod("ClearFaqsCache", new Type[] { typeof(string) })(Client, arguments);
+            }
+        }
+
+        /// <inheritdoc />
+        [global::System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
+        [global::System.Diagnostics.DebuggerNonUserCode]
+        [global::ZenmeLin.ApiClientRefitInternalGenerated.Preserve]
+        [global::System.Reflection.Obfuscation(Exclude=true)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
+        private class ZenmeLinApiClientIAdminReadApiClientInternal : global::ZenmeLin.ApiClient.IAdminReadApiClientInternal
+        {
+            /// <summary>
+            /// Kept for the calls the contract may gain; it declares none yet.
+            /// </summary>
+            readonly IRequestBuilder requestBuilder;
+
+            /// <inheritdoc />
+            public HttpClient Client { get; }
+
+            /// <inheritdoc />
+            public ZenmeLinApiClientIAdminReadApiClientInternal(HttpClient client, IRequestBuilder requestBuilder)
+            {
+                Client = client;
+                this.requestBuilder = requestBuilder;
             }
         }
 

@@ -1,0 +1,8 @@
+namespace ZenmeLin.ApiClient;
+
+/// <summary>
+/// Refit contract behind AdminReadApiClient; no member of the class calls an endpoint, so none is declared.
+/// </summary>
+internal interface IAdminReadApiClientInternal
+{
+}

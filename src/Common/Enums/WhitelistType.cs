@@ -1,0 +1,7 @@
+namespace ZenmeLin.Common.Enums;
+
+public enum WhitelistType
+{
+    Labelled,
+    MaxQuantity
+}

@@ -1,0 +1,6 @@
+namespace ZenmeLin.Common.Models.Api;
+
+public class GetSubdomainsImageAndPrettyNamesRequest
+{
+    public List<string> Subdomains { get; set; } = new();
+}

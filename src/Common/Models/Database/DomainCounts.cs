@@ -1,0 +1,7 @@
+namespace ZenmeLin.Common.Models.Database;
+
+public class DomainCounts
+{
+    public int TopLevelDomains { get; set; }
+    public int Subdomains { get; set; }
+}
