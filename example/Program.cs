@@ -34,7 +34,7 @@ if (!signIn.Success)
 }
 Console.WriteLine($"Signed in as {args[1]} with access level {signIn.Result!.AccessLevel}");
 
-var contents = await apiClient.GetContentByKeys(["home.title", "home.intro"]);
+var contents = await apiClient.GetContentByKeys(["home.title", "home.subtitle"]);
 foreach (var content in contents.Result ?? [])
 {
     Console.WriteLine($"Content {content.Key}: {content.Value}");
