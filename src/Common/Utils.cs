@@ -48,11 +48,12 @@ public static class Utils
     }
 
     /// <summary>
-    /// The body the server sent with the failure, else the reason phrase.
+    /// The body the server sent with the failure, else the reason phrase; when no response arrived
+    /// (Refit hands back a request error instead of throwing), the error's message.
     /// </summary>
     private static string? GetErrorMessage(IApiResponse response)
     {
         var content = (response.Error as ApiException)?.Content;
-        return string.IsNullOrEmpty(content) ? response.ReasonPhrase : content;
+        return !string.IsNullOrEmpty(content) ? content : response.ReasonPhrase ?? response.Error?.Message;
     }
 }
