@@ -578,7 +578,7 @@ public static class StandInServer
         return new DataSourceResponse<T> { Data = data, Total = all.Count };
     }
 
-    static int NextId(IEnumerable<int> ids) => ids.DefaultIfEmpty(0).Max() + 1;
+    internal static int NextId(IEnumerable<int> ids) => ids.DefaultIfEmpty(0).Max() + 1;
 
     /// <summary>A token id sent as hex text such as "0xff"; null when it is not hex.</summary>
     static BigInteger? Hex(string text)
@@ -757,14 +757,14 @@ internal sealed class State
 
     public int AddLabelled(int domainId, LabelledWhitelistEntry entry)
     {
-        var id = LabelledStaged.Concat(LabelledFinal).Select(e => e.Id).DefaultIfEmpty(0).Max() + 1;
+        var id = StandInServer.NextId(LabelledStaged.Concat(LabelledFinal).Select(e => e.Id));
         LabelledStaged.Add(new LabelledWhitelistEntry { Id = id, TopLevelDomainId = domainId, Address = entry.Address, Label = entry.Label });
         return id;
     }
 
     public int AddMaxQuantity(int domainId, MaxQuantityWhitelistEntry entry)
     {
-        var id = MaxQuantityStaged.Concat(MaxQuantityFinal).Select(e => e.Id).DefaultIfEmpty(0).Max() + 1;
+        var id = StandInServer.NextId(MaxQuantityStaged.Concat(MaxQuantityFinal).Select(e => e.Id));
         MaxQuantityStaged.Add(new MaxQuantityWhitelistEntry { Id = id, TopLevelDomainId = domainId, Address = entry.Address, MaxQuantity = entry.MaxQuantity });
         return id;
     }
@@ -779,6 +779,6 @@ internal sealed class State
     {
         var index = Contents.FindIndex(c => c.Key == content.Key);
         if (index >= 0) Contents[index] = new Content { Id = Contents[index].Id, Key = content.Key, Value = content.Value };
-        else Contents.Add(new Content { Id = Contents.Select(c => c.Id).DefaultIfEmpty(0).Max() + 1, Key = content.Key, Value = content.Value });
+        else Contents.Add(new Content { Id = StandInServer.NextId(Contents.Select(c => c.Id)), Key = content.Key, Value = content.Value });
     }
 }
