@@ -13,7 +13,7 @@ namespace ZenmeLin.ApiClient;
 /// Refit contract for endpoints that require a bearer token. Refit adds the token parameter as an
 /// Authorization header, so it is never part of the path or the body.
 /// </summary>
-internal interface IAuthenticatedApiClientInternal
+internal interface IAuthenticatedApiClientInternal2
 {
   // USER INFO
   [Get("/reverse-resolve/{address}")]

@@ -13,7 +13,7 @@ namespace ZenmeLin.ApiClient;
 /// callers can read the status code and error body instead of catching an exception on a
 /// non-success reply.
 /// </summary>
-internal interface IBaseApiClientInternal
+internal interface IBaseApiClientInternal2
 {
   [Post("/authenticate")]
   Task<IApiResponse<string>> Authenticate(AuthenticationInformation authentication);

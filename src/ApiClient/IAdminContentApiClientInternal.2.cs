@@ -10,7 +10,7 @@ namespace ZenmeLin.ApiClient;
 /// Refit contract behind the admin content client. Every call takes the bearer token as a
 /// parameter, so the caller must supply it per request.
 /// </summary>
-internal interface IAdminContentApiClientInternal
+internal interface IAdminContentApiClientInternal2
 {
     [Post("/contents/paged")]
     Task<IApiResponse<DataSourceResponse<Content>>> GetPagedContents(DataSourceRequest dataSourceRequest,

@@ -9,7 +9,7 @@ namespace ZenmeLin.ApiClient;
 /// <summary>
 /// Refit contract for wallet administration; each call carries the bearer token explicitly.
 /// </summary>
-internal interface IAdminUsersApiClientInternal
+internal interface IAdminUsersApiClientInternal2
 {
     [Post("/wallets/paged")]
     Task<IApiResponse<DataSourceResponse<Wallet>>> GetPagedWallets(DataSourceRequest dataSourceRequest, [Authorize("Bearer")] string token);
