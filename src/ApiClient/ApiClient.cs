@@ -57,20 +57,17 @@ public class ApiClient : IApiClient
 
             if (response.IsSuccessStatusCode && response.Content != null)
             {
-                // The token is stored before its claims are read, so ExtractJwtToken or claim
-                // parsing failures leave it set.
-                Utils.JwtToken = response.Content;
-                Utils.LastSuccessfulAuthenticationInformation = authentication;
-                
                 var jwtToken = Utils.ExtractJwtToken(response.Content);
                 var accessLevelClaim = jwtToken.Claims.FirstOrDefault(x => x.Type == "accessLevel");
 
                 if (accessLevelClaim != null)
                 {
                     // Enum.Parse throws if the claim holds a name not in AccessLevel; that
-                    // exception is caught below and returned as a failed result, after JwtToken
-                    // and the credentials were already stored.
+                    // exception is caught below and returned as a failed result, before the token
+                    // and the credentials are stored.
                     Utils.LastAccessLevel = Enum.Parse<AccessLevel>(accessLevelClaim.Value);
+                    Utils.JwtToken = response.Content;
+                    Utils.LastSuccessfulAuthenticationInformation = authentication;
                     
                     return new ApiResult<AuthenticationResult>(true, response.StatusCode)
                     {
@@ -78,8 +75,8 @@ public class ApiClient : IApiClient
                     };
                 }
                 
-                // A token without an accessLevel claim is treated as a failed sign-in, but
-                // Utils.JwtToken keeps the value stored above.
+                // A token without an accessLevel claim is treated as a failed sign-in and is not
+                // stored.
                 Utils.LastAccessLevel = null;
                 Utils.LastSuccessfulAuthenticationInformation = null;
                 
@@ -97,6 +94,7 @@ public class ApiClient : IApiClient
         }
         catch (Exception ex)
         {
+            Utils.LastAccessLevel = null;
             return Utils.GetCaughtExceptionResponse<AuthenticationResult>(ex);
         }
     }
