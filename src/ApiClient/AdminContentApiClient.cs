@@ -55,12 +55,10 @@ public class AdminContentApiClient : IAdminContentApiClient
             {
                 // Success assumes a body; the null-forgiving operator lets an empty body through
                 // as a null Result.
-                var result = new ApiResult<DataSourceResponse<Content>>(true, response.StatusCode)
+                return new ApiResult<DataSourceResponse<Content>>(true, response.StatusCode)
                 {
                     Result = response.Content!
                 };
-
-                return result;
             }
 
             // A non-success status becomes a failed ApiResult rather than an exception.
@@ -193,12 +191,10 @@ public class AdminContentApiClient : IAdminContentApiClient
             var response = await _apiClient.GetPagedFaqs(dataSourceRequest, Utils.JwtToken);
             if (response.IsSuccessStatusCode)
             {
-                var result = new ApiResult<DataSourceResponse<Faq>>(true, response.StatusCode)
+                return new ApiResult<DataSourceResponse<Faq>>(true, response.StatusCode)
                 {
                     Result = response.Content!
                 };
-
-                return result;
             }
 
             return Utils.GetErrorResponse<DataSourceResponse<Faq>>(response);

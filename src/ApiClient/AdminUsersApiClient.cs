@@ -47,12 +47,10 @@ public class AdminUsersApiClient : IAdminUsersApiClient
             var response = await _apiClient.GetPagedWallets(dataSourceRequest, Utils.JwtToken);
             if (response.IsSuccessStatusCode)
             {
-                var result = new ApiResult<DataSourceResponse<Wallet>>(true, response.StatusCode)
+                return new ApiResult<DataSourceResponse<Wallet>>(true, response.StatusCode)
                 {
                     Result = response.Content!
                 };
-
-                return result;
             }
 
             return Utils.GetErrorResponse<DataSourceResponse<Wallet>>(response);
@@ -91,12 +89,10 @@ public class AdminUsersApiClient : IAdminUsersApiClient
             var response = await _apiClient.GetWallet(id, Utils.JwtToken);
             if (response.IsSuccessStatusCode)
             {
-                var result = new ApiResult<Wallet>(true, response.StatusCode)
+                return new ApiResult<Wallet>(true, response.StatusCode)
                 {
                     Result = response.Content!
                 };
-
-                return result;
             }
 
             return Utils.GetErrorResponse<Wallet>(response);
@@ -163,12 +159,10 @@ public class AdminUsersApiClient : IAdminUsersApiClient
                 // After this line the process acts as the target user; the previous token is not
                 // kept, so returning needs a fresh token.
                 Utils.JwtToken = response.Content!; // replace with JWT that has target user info
-                var result = new ApiResult<string>(true, response.StatusCode)
+                return new ApiResult<string>(true, response.StatusCode)
                 {
                     Result = response.Content!
                 };
-
-                return result;
             }
 
             // On failure Utils.JwtToken is left unchanged.
