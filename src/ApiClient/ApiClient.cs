@@ -10,7 +10,7 @@ using JsonSerializer = System.Text.Json.JsonSerializer;
 using JsonSerializerOptions = System.Text.Json.JsonSerializerOptions;
 using ContentModel = ZenmeLin.Common.Models.Database.Content;
 using FaqModel = ZenmeLin.Common.Models.Database.Faq;
-using DataSourceResponseModel = ZenmeLin.Common.Models.Database.DataSourceResponse<ZenmeLin.Common.Models.Database.TopLevelDomain>;
+using TopLevelDomainsResponseModel = ZenmeLin.Common.Models.Database.DataSourceResponse<ZenmeLin.Common.Models.Database.TopLevelDomain>;
 using TokenInfoModel = ZenmeLin.Common.Models.Contract.TokenInfo;
 
 namespace ZenmeLin.ApiClient;
@@ -202,7 +202,7 @@ public class ApiClient : IApiClient
         }
     }
 
-    public async Task<ApiResult<DataSourceResponseModel>> GetPagedTopLevelDomains(DataSourceRequest dataSourceRequest)
+    public async Task<ApiResult<TopLevelDomainsResponseModel>> GetPagedTopLevelDomains(DataSourceRequest dataSourceRequest)
     {
         try
         {
@@ -212,17 +212,17 @@ public class ApiClient : IApiClient
             // may be null.
             if (response.IsSuccessStatusCode)
             {
-                return new ApiResult<DataSourceResponseModel>(true, response.StatusCode)
+                return new ApiResult<TopLevelDomainsResponseModel>(true, response.StatusCode)
                 {
                     Result = response.Content
                 };
             }
 
-            return Utils.GetErrorResponse<DataSourceResponseModel>(response);
+            return Utils.GetErrorResponse<TopLevelDomainsResponseModel>(response);
         }
         catch (Exception ex)
         {
-            return Utils.GetCaughtExceptionResponse<DataSourceResponseModel>(ex);
+            return Utils.GetCaughtExceptionResponse<TopLevelDomainsResponseModel>(ex);
         }
     }
 
