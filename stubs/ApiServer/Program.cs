@@ -343,7 +343,7 @@ public static class StandInServer
             if (s.TldById(domainId) is null) return UnknownDomain(domainId);
             var entry = s.LabelledFinal.FirstOrDefault(e => e.TopLevelDomainId == domainId && Same(e.Address, CallerOf(http).Address) && Same(e.Label, label));
             if (entry is null) return Fail(404, "No final labelled whitelist entry " + label + " for the caller");
-            return Json(Merkle.Proof(s.LabelledLeaves(s.LabelledFinal, domainId), Merkle.Leaf(entry.Address, entry.Label)));
+            return Json(Merkle.Proof(s.LabelledLeaves(s.LabelledFinal, domainId), State.Leaf(entry)));
         });
 
         // Max-quantity entries.
@@ -433,7 +433,7 @@ public static class StandInServer
             if (s.TldById(domainId) is null) return UnknownDomain(domainId);
             var entry = s.MaxQuantityFinal.FirstOrDefault(e => e.TopLevelDomainId == domainId && Same(e.Address, CallerOf(http).Address));
             if (entry is null) return Fail(404, "No final max-quantity whitelist entry for the caller");
-            return Json(Merkle.Proof(s.MaxQuantityLeaves(s.MaxQuantityFinal, domainId), Merkle.Leaf(entry.Address, entry.MaxQuantity.ToString(CultureInfo.InvariantCulture))));
+            return Json(Merkle.Proof(s.MaxQuantityLeaves(s.MaxQuantityFinal, domainId), State.Leaf(entry)));
         });
 
         // By token id (decimal) rather than database id.
@@ -769,11 +769,16 @@ internal sealed class State
         return id;
     }
 
+    /// <summary>An entry's leaf, the same for its domain's root and for its proof.</summary>
+    public static byte[] Leaf(LabelledWhitelistEntry e) => Merkle.Leaf(e.Address, e.Label);
+
+    public static byte[] Leaf(MaxQuantityWhitelistEntry e) => Merkle.Leaf(e.Address, e.MaxQuantity.ToString(CultureInfo.InvariantCulture));
+
     public List<byte[]> LabelledLeaves(List<LabelledWhitelistEntry> list, int domainId) =>
-        list.Where(e => e.TopLevelDomainId == domainId).Select(e => Merkle.Leaf(e.Address, e.Label)).ToList();
+        list.Where(e => e.TopLevelDomainId == domainId).Select(Leaf).ToList();
 
     public List<byte[]> MaxQuantityLeaves(List<MaxQuantityWhitelistEntry> list, int domainId) =>
-        list.Where(e => e.TopLevelDomainId == domainId).Select(e => Merkle.Leaf(e.Address, e.MaxQuantity.ToString(CultureInfo.InvariantCulture))).ToList();
+        list.Where(e => e.TopLevelDomainId == domainId).Select(Leaf).ToList();
 
     public void AddOrUpdateContent(Content content)
     {
